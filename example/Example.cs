@@ -1,5 +1,6 @@
 #:project ../stubs/Stubs.csproj
 using SysParameter;
+
 PubCommand.DB.CurrentDB = new SqlServer();
 UserParameter.strSaleDefaultStockID = new ReadParameter(args[0]).strSaleDefaultStockID;
 Console.WriteLine(UserParameter.strSaleDefaultStockID);
