@@ -28,12 +28,12 @@ namespace SysParameter
         {
             // Single quotes are doubled so the branch key stays inside the SQL string literal. A
             // null key becomes an empty string.
-            string str1 = "select * from AppParameter where BranchKey='" + (BranchKey ?? "").Replace("'", "''") + "'";
-            DataTable dt1 = PubCommand.DB.CurrentDB.RunSqlRtnDataTable(str1);
+            string strSql = "select * from AppParameter where BranchKey='" + (BranchKey ?? "").Replace("'", "''") + "'";
+            DataTable dt = PubCommand.DB.CurrentDB.RunSqlRtnDataTable(strSql);
 
-            for (int i = 0; i < dt1.Rows.Count; i++)
+            for (int i = 0; i < dt.Rows.Count; i++)
             {
-                DataRow dr = dt1.Rows[i];
+                DataRow dr = dt.Rows[i];
                 // Matches the parameter name case-insensitively. If several rows match, the last
                 // one read wins.
                 if (dr["ParaID"].ToString().ToUpper() == "SaleDefaultStockID".ToUpper())
@@ -54,7 +54,7 @@ namespace SysParameter
                 if (stockID.Trim() == "") stockID = "0001";
                 // Inserts the row for a new branch and updates it for an existing one, so each
                 // branch keeps one SaleDefaultStockID row.
-                string str =
+                string strSql =
                     "declare @BranchKey varchar(50)\r\n" +
                     "declare @StockID varchar(10) \r\n" +
                     "set @BranchKey='" + (Branchkey ?? "").Replace("'", "''") + "'\r\n" +
@@ -64,7 +64,7 @@ namespace SysParameter
                 		   "else \r\n\r\n"+
                     "    update AppParameter set ParaValue=@StockID  where BranchKey=@BranchKey  and ParaID='SaleDefaultStockID' ";
 
-                PubCommand.DB.CurrentDB.RunSql(str);
+                PubCommand.DB.CurrentDB.RunSql(strSql);
                
 
                 return true;
